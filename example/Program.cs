@@ -23,23 +23,26 @@ public class Scene {
 	public Scene() {
 		duoi = Layer("duoi", 0);
 		tren = Layer("tren", 10.24f);
-		water = new GameObject();
-		water.transform.position = new Vector3(0, -5, 0);
-		water.AddComponent<SpriteRenderer>();
+		water = Drawn(0, -5);
 		water.AddComponent<WarterControl>().player = player;
 		Blank(water.AddComponent<WarterSub>());
-		sound = new GameObject();
-		sound.AddComponent<SpriteRenderer>();
+		sound = Drawn(0, 0);
 		Blank(sound.AddComponent<VoiControl>());
 		all = new GameObject[]{camera, player, duoi, tren, water, sound};
 		foreach (GameObject o in all)
 			o.SendMessage("Start");
 	}
 
+	// An object at (x, y) with a SpriteRenderer.
+	private static GameObject Drawn(float x, float y) {
+		GameObject o = new GameObject();
+		o.transform.position = new Vector3(x, y, 0);
+		o.AddComponent<SpriteRenderer>();
+		return o;
+	}
+
 	private GameObject Layer(string typeBg, float y) {
-		GameObject layer = new GameObject();
-		layer.transform.position = new Vector3(0, y, 0);
-		layer.AddComponent<SpriteRenderer>();
+		GameObject layer = Drawn(0, y);
 		SubBackground bg = layer.AddComponent<SubBackground>();
 		bg.camera = camera;
 		bg.type = "a";
