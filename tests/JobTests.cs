@@ -22,6 +22,10 @@ public class JobTests {
 		return o.GetComponent<SpriteRenderer>().sprite.name;
 	}
 
+	private static float Alpha(GameObject o) {
+		return o.GetComponent<SpriteRenderer>().color.a;
+	}
+
 	[Fact]
 	public void BackgroundRisesOffTheGroundAndWrapsBelowTheCamera() {
 		Scene scene = new Scene();
@@ -54,10 +58,10 @@ public class JobTests {
 	public void BackgroundAndWaterArtFadeAtEachTenSecondMark() {
 		Scene scene = new Scene();
 		scene.Run("wait 9");
-		Assert.Equal(1, scene.duoi.GetComponent<SpriteRenderer>().color.a, 0.01);
+		Assert.Equal(1, Alpha(scene.duoi), 0.01);
 		scene.Run("wait 2");
-		Assert.Equal(0.5, scene.duoi.GetComponent<SpriteRenderer>().color.a, 0.05);
-		Assert.Equal(0.5, scene.water.GetComponent<SpriteRenderer>().color.a, 0.05);
+		Assert.Equal(0.5, Alpha(scene.duoi), 0.05);
+		Assert.Equal(0.5, Alpha(scene.water), 0.05);
 
 		// The first fade shows the first sprite of the list again, the second the next one.
 		scene.Run("wait 14");
@@ -65,7 +69,7 @@ public class JobTests {
 		Assert.Equal("tren_3", Shown(scene.tren));
 		Assert.Equal("w3", Shown(scene.water));
 		Assert.Equal(1, PlayerControl.rdBG);
-		Assert.True(scene.duoi.GetComponent<SpriteRenderer>().color.a > 1);
+		Assert.True(Alpha(scene.duoi) > 1);
 	}
 
 	[Fact]
