@@ -5,10 +5,10 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test builds the start's scene and drives it with the start's own commands.
+/// Each test builds the example's scene and drives it with the example's own commands.
 /// </summary>
-public class JobTests {
-	public JobTests() {
+public class SceneTests {
+	public SceneTests() {
 		Time.time = 0;
 		PlayerControl.rdBG = 0;
 		PlayerControl._start = PlayerControl.onGround = PlayerControl.check_die = false;
