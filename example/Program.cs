@@ -1,5 +1,5 @@
-// The start: plays Unity's part for the scripts. It builds the scene in code and sends Start to every
-// object, then runs one command a line from standard input and prints the state after each.
+// A console host that plays Unity's part for the scripts. It builds the scene in code and sends Start
+// to every object, then runs one command a line from standard input and prints the state after each.
 using System;
 using System.Globalization;
 using UnityEngine;

@@ -1,6 +1,6 @@
-// A plain stand-in for the Unity engine, which can't be had here. It holds only the members that the
-// scripts use, plus what a host needs to play Unity's part (new GameObject, AddComponent, SendMessage).
-// It draws nothing and plays no sound.
+// A plain stand-in for the Unity engine, which is not in this repository. It holds only the members
+// that the scripts use, plus what a host needs to play Unity's part (new GameObject, AddComponent,
+// SendMessage). It draws nothing and plays no sound.
 using System.Collections.Generic;
 using System.Reflection;
 
